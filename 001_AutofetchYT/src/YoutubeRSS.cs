@@ -1,0 +1,26 @@
+using System.ServiceModel.Syndication;
+using System.Xml;
+using TYTD;
+
+namespace Autofetch_YT {
+    public class YoutubeRSS {
+        private Api api;
+        public string ID { get; set; }
+        public YoutubeRSS(Api api, string id) {
+            this.api = api;
+            ID = id;
+        }
+        public YoutubeRSS() { }
+        public void SetApi(Api api) {
+            this.api = api;
+        }
+        public void Scan() {
+            XmlReader reader = XmlReader.Create("https://www.youtube.com/feeds/videos.xml?channel_id=" + ID);
+            SyndicationFeed feed = SyndicationFeed.Load(reader);
+            foreach (SyndicationItem item in feed.Items) {
+                string id = item.Id;
+                api.AddItem(id.Substring("yt:videoId".Length - 1));
+            }
+        }
+    }
+}
