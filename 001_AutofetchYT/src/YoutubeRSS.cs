@@ -5,6 +5,7 @@ using TYTD;
 namespace Autofetch_YT {
     public class YoutubeRSS {
         private Api api;
+        public static string FeedUrl { get; set; } = "https://www.youtube.com/feeds/videos.xml?channel_id=";
         public string ID { get; set; }
         public YoutubeRSS(Api api, string id) {
             this.api = api;
@@ -15,7 +16,7 @@ namespace Autofetch_YT {
             this.api = api;
         }
         public void Scan() {
-            XmlReader reader = XmlReader.Create("https://www.youtube.com/feeds/videos.xml?channel_id=" + ID);
+            XmlReader reader = XmlReader.Create(FeedUrl + ID);
             SyndicationFeed feed = SyndicationFeed.Load(reader);
             foreach (SyndicationItem item in feed.Items) {
                 string id = item.Id;

@@ -8,6 +8,7 @@ namespace ReturnYTDislikes
 {
     public class ReturnDislikes : Api
     {
+        public static string ApiUrl { get; set; } = "https://returnyoutubedislikeapi.com/votes?videoId=";
         public override void OnStart()
         {
             DownloadInfoStart += ReturnDislikes_DownloadInfoStart;
@@ -24,7 +25,7 @@ namespace ReturnYTDislikes
 			{
                 try
                 {
-                    e.Video.Dislikes = JsonConvert.DeserializeObject<dislike>(client.DownloadString("https://returnyoutubedislikeapi.com/votes?videoId=" + e.Video.Id)).dislikes;
+                    e.Video.Dislikes = JsonConvert.DeserializeObject<dislike>(client.DownloadString(ApiUrl + e.Video.Id)).dislikes;
                 }
                 catch(Exception)
                 {
