@@ -19,8 +19,7 @@ namespace Autofetch_YT {
             XmlReader reader = XmlReader.Create(FeedUrl + ID);
             SyndicationFeed feed = SyndicationFeed.Load(reader);
             foreach (SyndicationItem item in feed.Items) {
-                string id = item.Id;
-                api.AddItem(id.Substring("yt:videoId".Length - 1));
+                api.AddItem(item.Id.Substring("yt:video:".Length));
             }
         }
     }
