@@ -1,5 +1,5 @@
-#:project ../001_AutofetchYT
-#:project ../002_part
+#:project ../Autofetch_YT
+#:project ../ReturnYTDislikes
 using Autofetch_YT;
 using ReturnYTDislikes;
 using TYTD;
